@@ -274,7 +274,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 								cons.Status = status;
 								// Each request byte counts separately, so a service listing two
 								// request statuses adds 2 to the counter.
-								if (status == (StatusSOMEIP)ServiceStatus.Request) // Indicate the flooding effects on SOMEIP Consumer
+								if (status == (StatusSOMEIP)ServiceStatus.kRequest) // Indicate the flooding effects on SOMEIP Consumer
 								{
 									cons.Counter++;
 								}

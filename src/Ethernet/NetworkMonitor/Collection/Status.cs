@@ -197,6 +197,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// </summary>
         [StringValue("Subscribe Rejected")]
         kSubscribeNack = 17,
+        /// <summary>
+        /// No status
+        /// </summary>
+        [StringValue("None")]
+        kNone = 0xFF,
         #endregion
     }
     #endregion c

@@ -88,7 +88,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Panels
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
-            this.optionPanel = new Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF.Options();
+            this.optionPanel = new Vector.CANalyzer.Ethernet.NetworkMonitor.Panels.Options();
             this.SuspendLayout();
             // 
             // btnOK
