@@ -8,8 +8,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Markup;
+using System.Windows.Media;
+using System.Windows.Shapes;
 using Northwoods.GoXam.Layout;
 using Northwoods.GoXam.Model;
 
@@ -27,6 +31,12 @@ namespace Northwoods.GoXam
         public IDiagramModel Model { get; set; }
 
         public Node SelectedNode { get; set; }
+
+        /// <summary>The template of a node part; its DataContext is the part.</summary>
+        public DataTemplate NodeTemplate { get; set; }
+
+        /// <summary>The template of a link part; its DataContext is the part.</summary>
+        public DataTemplate LinkTemplate { get; set; }
 
         /// <summary>Null until the diagram is loaded.</summary>
         public DiagramPanel Panel { get; private set; }
@@ -85,12 +95,57 @@ namespace Northwoods.GoXam
     {
     }
 
+    /// <summary>Holds a node's shape and text on top of each other; it owns the shape's Figure.</summary>
+    public class NodePanel : Grid
+    {
+        public static readonly DependencyProperty FigureProperty =
+            DependencyProperty.RegisterAttached("Figure", typeof(NodeFigure), typeof(NodePanel));
+
+        public static NodeFigure GetFigure(DependencyObject element)
+        {
+            return (NodeFigure)element.GetValue(FigureProperty);
+        }
+
+        public static void SetFigure(DependencyObject element, NodeFigure value)
+        {
+            element.SetValue(FigureProperty, value);
+        }
+    }
+
+    /// <summary>The shape of a node in its NodePanel.Figure; this stand-in draws no outline.</summary>
+    public class NodeShape : Shape
+    {
+        protected override Geometry DefiningGeometry
+        {
+            get { return Geometry.Empty; }
+        }
+    }
+
+    /// <summary>Holds the parts of a link.</summary>
+    public class LinkPanel : Grid
+    {
+    }
+
+    /// <summary>The line of a link between its nodes; this stand-in routes no line.</summary>
+    public class LinkShape : Shape
+    {
+        protected override Geometry DefiningGeometry
+        {
+            get { return Geometry.Empty; }
+        }
+    }
+
     /// <summary>Base of the value converters used in diagram templates.</summary>
-    public class Converter
+    public class Converter : IValueConverter
     {
         public virtual object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return value;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
         }
     }
 }
