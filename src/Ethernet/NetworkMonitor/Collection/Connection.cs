@@ -89,8 +89,8 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 		private readonly HashSet<Tuple<UInt32, int>> servicesFrom = new HashSet<Tuple<UInt32, int>>();
 
 		/// <summary>
-		/// The protocol name and the weight describe the link for a link template. This view
-		/// has none, so they are not kept.
+		/// Nothing reads the protocol name or the weight, not even the link template, so they
+		/// are not kept.
 		/// </summary>
 		public ConnectionSOMEIP(EthernetNode nodeSource, EthernetNode nodeDest, string protocolName, int weight)
 			: base(nodeSource, nodeDest)
