@@ -327,9 +327,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 								break;
 							case ServiceStatusSD.kSubscribeStop:
 								// SubscribeStop flows the opposite way to the subscription, so the
-								// direction is reversed before removal.
+								// direction is reversed before removal, and restored after it for the
+								// next entry.
 								dirToDst.Reverse();
 								connectionSrcDst.RemoveService(dirToDst, new Tuple<UInt32, int>(ser.Identifier, ser.Instance));
+								dirToDst.Reverse();
 								if (connectionSrcDst.IsEmpty())
 								{
 									collec.Remove(connectionSrcDst);
@@ -423,9 +425,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 								collec.Add(connectionSrcDst);
 							}
 							// A fire-and-forget request records its service on the reverse
-							// direction, the same side that responses use.
+							// direction, the same side that responses use. The direction is
+							// restored after it for the next entry.
 							dirToDst.Reverse();
 							connectionSrcDst.AddService(dirToDst, new Tuple<UInt32, int>(ser.Identifier, ser.Instance));
+							dirToDst.Reverse();
 							break;
 					}      			
 		}

@@ -127,6 +127,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         public EthernetNode()
         {
             this.Key = "" + (++counter);
+            VLANID = new List<string>();
             MyProtocols = new List<Protocol>();
             // An empty property name tells listeners that every property may have changed.
             RaisePropertyChanged("", 0, 1);
@@ -207,9 +208,8 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         virtual internal  bool IsConnected( EthernetNode nodeSrc ){ return true; }
         internal bool ShareVLANID( string id )
         {            
-            // This is a substring test on the newline-joined list, so "1" also matches a stored
-            // "10". An empty id always matches.
-            return VLANIDList.Contains(id);
+            // An empty id is untagged traffic, which the list never stores, so it always matches.
+            return id == "" || VLANID.Contains(id);
         }
 
         public virtual void CheckForNewParameters( EthernetNode node )

@@ -19,8 +19,8 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 		
 		public SOMEIPNode() : base ()
 		{
-			// The constructor without a node does not create the service collections, so they stay
-			// null until they are assigned.
+			MyProvidingServices = new ObservableCollection<SOMEIPServiceProviding>();
+			MyConsumingServices = new ObservableCollection<SOMEIPServiceConsuming>();
 			this.Figure = (Northwoods.GoXam.NodeFigure)47;
 		}
 
