@@ -20,6 +20,12 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
         #region Class attributes
 
         private bool mRegistered;
+
+        /// <summary>
+        /// Whether StartMeasurement registered with the manager, so that StopMeasurement
+        /// unregisters exactly that registration.
+        /// </summary>
+        private bool mManagerRegistered;
         
         private CfgOptions myOptions;
 
@@ -155,8 +161,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
                 }
                 else
                 {
-                    // Data older than 1.0.0 restores nothing but default options.
+                    // Data older than 1.0.0 restores nothing but default options, which the view
+                    // shares as in the other constructor.
+                    this.NetworkMonitor = myNetworkMonitor;
                     MyOptions = new CfgOptions();
+                    this.NetworkMonitor.MyOptions = MyOptions;
                 }
 
                 FinishInit();
@@ -245,6 +254,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // Stops the timer too, so no tick reaches the disposed view.
+                mTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion Properties
@@ -292,6 +306,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
         {
             // Registration with the manager happens only here. Changing Registered during a
             // measurement neither registers nor unregisters.
+            mManagerRegistered = Registered;
             if(Registered) IPNetworkMonitorManager.Register();
             this.NetworkMonitor.StartMeasurement();
             // Unless Deactivated is set, every tick calls IPNetworkMonitorManager, so it must be
@@ -306,12 +321,12 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
         /// </summary>
         public void StopMeasurement()
         {
-            if (Registered)
+            // Stopped before the last poll so that no further tick follows the final data
+            // request. StartMeasurement starts the timer whether registered or not.
+            mTimer.Stop();
+            if (mManagerRegistered)
             {
                 IPNetworkMonitorManager.Unregister();
-                // Stopped before the last poll so that no further tick follows the final data
-                // request.
-                mTimer.Stop();
                 // Last Demand of data
                 this.NetworkMonitor.TimerElapsed(mTimer.Interval, IPNetworkMonitorManager.GetSOMEIPMessage());
             }
