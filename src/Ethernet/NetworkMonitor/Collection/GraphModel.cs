@@ -76,15 +76,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 			set { protocols = value; }
 		}
 
-		/// <summary>
-		/// The backing field name does not match the property. Only ShowNodeChannel is read in this
-		/// class.
-		/// </summary>
-		private Boolean blockOldMessages;
+		private Boolean showNodeChannel;
 		public Boolean ShowNodeChannel
 		{
-			get { return blockOldMessages; }
-			set { blockOldMessages = value; }
+			get { return showNodeChannel; }
+			set { showNodeChannel = value; }
 		}
 
 		#endregion

@@ -18,14 +18,14 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
             Visible = Visibility.Collapsed;
         }
 
-        private Visibility _b;
+        private Visibility _visible;
 
         public Visibility Visible
         {
-            get { return _b; }
+            get { return _visible; }
             // Raises PropertyChanged only when the value actually changes, so setting the same
             // value again does not refresh bindings.
-            set { if (_b != value) { _b = value; RaisedPropertyChanged("Visible"); } }
+            set { if (_visible != value) { _visible = value; RaisedPropertyChanged("Visible"); } }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -585,17 +585,17 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 					EthernetNode.BlockRaisePropertyChanged = false;
 					var t = MyGridSplitter.Template;
 
-					var polyLL = (Polygon)t.FindName("PolygonUpToLeft", MyGridSplitter);
-					polyLL.Visibility = Visibility.Visible;
+					var polyUpLeft = (Polygon)t.FindName("PolygonUpToLeft", MyGridSplitter);
+					polyUpLeft.Visibility = Visibility.Visible;
 
-					var polyLR = (Polygon)t.FindName("PolygonUpToRight", MyGridSplitter);
-					polyLR.Visibility = Visibility.Hidden;
+					var polyUpRight = (Polygon)t.FindName("PolygonUpToRight", MyGridSplitter);
+					polyUpRight.Visibility = Visibility.Hidden;
 
-					var polyRL = (Polygon)t.FindName("PolygonDownToLeft", MyGridSplitter);
-					polyRL.Visibility = Visibility.Visible;
+					var polyDownLeft = (Polygon)t.FindName("PolygonDownToLeft", MyGridSplitter);
+					polyDownLeft.Visibility = Visibility.Visible;
 
-					var polyRR = (Polygon)t.FindName("PolygonDownToRight", MyGridSplitter);
-					polyRR.Visibility = Visibility.Hidden;
+					var polyDownRight = (Polygon)t.FindName("PolygonDownToRight", MyGridSplitter);
+					polyDownRight.Visibility = Visibility.Hidden;
 
 					DoCancelDrag = false;
 				}
@@ -616,17 +616,17 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 					ColumnDefinitionInfoPanel.MinWidth = 0;
 					var t = MyGridSplitter.Template;
 
-					var polyLL = (Polygon)t.FindName("PolygonUpToLeft", MyGridSplitter);
-					polyLL.Visibility = Visibility.Hidden;
+					var polyUpLeft = (Polygon)t.FindName("PolygonUpToLeft", MyGridSplitter);
+					polyUpLeft.Visibility = Visibility.Hidden;
 
-					var polyLR = (Polygon)t.FindName("PolygonUpToRight", MyGridSplitter);
-					polyLR.Visibility = Visibility.Visible;
+					var polyUpRight = (Polygon)t.FindName("PolygonUpToRight", MyGridSplitter);
+					polyUpRight.Visibility = Visibility.Visible;
 
-					var polyRL = (Polygon)t.FindName("PolygonDownToLeft", MyGridSplitter);
-					polyRL.Visibility = Visibility.Hidden;
+					var polyDownLeft = (Polygon)t.FindName("PolygonDownToLeft", MyGridSplitter);
+					polyDownLeft.Visibility = Visibility.Hidden;
 
-					var polyRR = (Polygon)t.FindName("PolygonDownToRight", MyGridSplitter);
-					polyRR.Visibility = Visibility.Visible;
+					var polyDownRight = (Polygon)t.FindName("PolygonDownToRight", MyGridSplitter);
+					polyDownRight.Visibility = Visibility.Visible;
 
 					// The panel is docked, so the next click reopens it.
 					DoCancelDrag = true;
@@ -634,13 +634,13 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 			}
 		}
 		#endregion
-		internal void UseChannel(bool p)
+		internal void UseChannel(bool useChannel)
 		{
-			ViewModel.Visible = (p) ? Visibility.Visible : Visibility.Collapsed;
+			ViewModel.Visible = (useChannel) ? Visibility.Visible : Visibility.Collapsed;
 			// The view model, the node class and the graph model are all switched together so
 			// channel display stays consistent.
-			EthernetNode.UseChannel = p;
-			networkGraphModel.ShowNodeChannel = p;
+			EthernetNode.UseChannel = useChannel;
+			networkGraphModel.ShowNodeChannel = useChannel;
 		}
 
 		internal void StartMeasurement()
@@ -686,11 +686,11 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 		{
 			HideGridProtocols(true);
 		}
-		internal void HideGridProtocols(bool p)
+		internal void HideGridProtocols(bool hide)
 		{
-			BoxProtocols.Visibility = (p) ? Visibility.Hidden : Visibility.Visible;
+			BoxProtocols.Visibility = (hide) ? Visibility.Hidden : Visibility.Visible;
 			// Hiding the box is also written to the options so the state is kept.
-			MyOptions.HideProtocols = p;
+			MyOptions.HideProtocols = hide;
 		}
 	}
 }
