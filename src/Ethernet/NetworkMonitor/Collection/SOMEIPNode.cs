@@ -224,7 +224,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 					socket = isNotificationSender ? msg.Source : msg.Destination;
 					// IpPP is written onto the incoming service before the lookup so a new
 					// provider entry starts from this socket.
-					srvc.IpPP = new Tuple<string, int, byte>(socket.IPAddress.ToString(), (int)socket.Port, socket.TransportProtocol);
+					srvc.IpPP = new Tuple<string, int, byte>(socket.IPAddress.ToString(), socket.Port, socket.TransportProtocol);
 
 					SOMEIPServiceProviding prov = MyProvidingServices.FirstOrDefault((a) => a.SameService(srvc));
 					if (prov == null)
@@ -254,7 +254,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
 					{
 						// Prepare IService for updating the current Consumer if necessary 
 						socket = isNotificationSender ? msg.Destination : msg.Source;
-						srvc.IpPP = new Tuple<string, int, byte>(socket.IPAddress, (int)socket.Port, socket.TransportProtocol);
+						srvc.IpPP = new Tuple<string, int, byte>(socket.IPAddress, socket.Port, socket.TransportProtocol);
 
 						SOMEIPServiceConsuming cons = MyConsumingServices.FirstOrDefault((a) => a.SameService(srvc));
 						if (cons == null)

@@ -28,7 +28,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Notification</para>
         /// </summary>
         [StringValue("Notification")]
-        kNotification = (byte)kRequest + 2, //Notification
+        kNotification = kRequest + 2, //Notification
         #endregion
         #region Request Segment
         /// <summary>
@@ -42,13 +42,13 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Request no return Segment</para>
         /// </summary>
         [StringValue("Request no return Segment")]
-        kRequestNoReturnSegment = (byte)kRequestSegment + 1, //No_Return_Request with TP flag set to TRUE
+        kRequestNoReturnSegment = kRequestSegment + 1, //No_Return_Request with TP flag set to TRUE
         /// <summary>
         /// Byte(1) [Value:   0-127] Event
         /// <para>Name:	        Notification Segment</para>
         /// </summary>
         [StringValue("Notification Segment")]
-        kNotificationSegment = (byte)kRequestSegment + 2, //Notification with TP flag set to TRUE
+        kNotificationSegment = kRequestSegment + 2, //Notification with TP flag set to TRUE
         #endregion
         #region Request ack
         /// <summary>
@@ -62,13 +62,13 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Request no return Ack.</para>
         /// </summary>
         [StringValue("Request no return Ack.")]
-        kRequestNoReturnAck = (byte)kRequestAck + 1, //No_Return_Request
+        kRequestNoReturnAck = kRequestAck + 1, //No_Return_Request
         /// <summary>
         /// Byte(1) [Value:   0-127] Event
         /// <para>Name:	        Notification Ack.</para>
         /// </summary>
         [StringValue("Notification Ack.")]
-        kNotificationAck = (byte)kRequestAck + 2, //Notification
+        kNotificationAck = kRequestAck + 2, //Notification
         #endregion
         #region Request Ack. Segment
         /// <summary>
@@ -82,13 +82,13 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Request no return Ack. Segment</para>
         /// </summary>
         [StringValue("Request no return Ack. Segment")]
-        kRequestNoReturnAckSegment = (byte)kRequestAckSegment + 1, //No_Return_Request with TP flag set to TRUE
+        kRequestNoReturnAckSegment = kRequestAckSegment + 1, //No_Return_Request with TP flag set to TRUE
         /// <summary>
         /// Byte(1) [Value:   0-127] Event
         /// <para>Name:	        Notification Ack. Segment</para>
         /// </summary>
         [StringValue("Notification Ack. Segment")]
-        kNotificationAckSegment = (byte)kRequestAckSegment + 2, //Notification with TP flag set to TRUE
+        kNotificationAckSegment = kRequestAckSegment + 2, //Notification with TP flag set to TRUE
         #endregion
         #endregion
 
@@ -104,7 +104,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Error</para>
         /// </summary>
         [StringValue("Error")]
-        kError = (byte)kResponse + 1, //Error
+        kError = kResponse + 1, //Error
         #region Response Segment
         /// <summary>
         /// Byte(1) [Value:   129-193] Response/Request
@@ -117,7 +117,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Error Segment</para>
         /// </summary>
         [StringValue("Error Segment")]
-        kErrorSegment = (byte)kResponseSegment + 1, //Error with TP flag set to TRUE
+        kErrorSegment = kResponseSegment + 1, //Error with TP flag set to TRUE
         #endregion
         #region Response Ack.
         /// <summary>
@@ -131,7 +131,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Error Ack.</para>
         /// </summary>
         [StringValue("Error Ack.")]
-        kErrorAck = (byte)kResponseAck + 1, //Error
+        kErrorAck = kResponseAck + 1, //Error
         #endregion
         #region Response Ack. Segment
         /// <summary>
@@ -145,7 +145,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// <para>Name:	        Error Ack. Segment</para>
         /// </summary>
         [StringValue("Error Ack. Segment")]
-        kErrorAckSegment = (byte)kResponseAckSegment + 1, //Error with TP flag set to TRUE
+        kErrorAckSegment = kResponseAckSegment + 1, //Error with TP flag set to TRUE
         #endregion
         #endregion
     }
@@ -176,7 +176,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         /// Service State
         /// </summary>
         [StringValue("Subscribe")]
-        kSubscribe = kNotification + 1 * 4,
+        kSubscribe = 6,
         /// <summary>
         /// Service State
         /// </summary>

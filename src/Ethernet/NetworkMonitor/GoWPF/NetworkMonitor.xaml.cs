@@ -215,8 +215,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 			// is being enumerated.
 			foreach (var item in RBProtocols.Children.OfType<RadioButton>())
 			{
-				var rb = item;
-				listRadioButtons.Add(rb);
+				listRadioButtons.Add(item);
 			}
 			foreach (var rb in listRadioButtons)
 			{
@@ -304,16 +303,14 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 				// node, so every direct peer is highlighted.
 				foreach (var link in node.LinksOutOf)
 				{
-					var nlink = link;
-					var nCon = (nlink.Data) as Connection;
+					var nCon = link.Data as Connection;
 					nCon.NodeDest.Highlight = EthernetNode.kHighLight.kSelected;
 					nCon.Highlight = Connection.kHighLight.kSelected;
 				}
 
 				foreach (var link in node.LinksInto)
 				{
-					var nlink = link;
-					var nCon = (nlink.Data) as Connection;
+					var nCon = link.Data as Connection;
 					nCon.Highlight = Connection.kHighLight.kSelected;
 					nCon.NodeSource.Highlight = EthernetNode.kHighLight.kSelected;
 				}
@@ -326,21 +323,21 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 				{
 					Source = this
 				};
-				BindingExpressionBase b = lvServiceProviding.SetBinding(ItemsControl.ItemsSourceProperty, bind);
+				lvServiceProviding.SetBinding(ItemsControl.ItemsSourceProperty, bind);
 
 				MyConsumeService = (ethNode as SOMEIPNode).MyConsumingServices;
 				bind = new Binding("MyConsumeService")
 				{
 					Source = this
 				};
-				b = lvServiceConsuming.SetBinding(ItemsControl.ItemsSourceProperty, bind);
+				lvServiceConsuming.SetBinding(ItemsControl.ItemsSourceProperty, bind);
 			}
 			else // no selection -> empty binding
 			{
 				// An empty Binding leaves both service lists with no items when nothing is
 				// selected.
-				BindingExpressionBase b = lvServiceProviding.SetBinding(ItemsControl.ItemsSourceProperty, new Binding());
-				b = lvServiceConsuming.SetBinding(ItemsControl.ItemsSourceProperty, new Binding());
+				lvServiceProviding.SetBinding(ItemsControl.ItemsSourceProperty, new Binding());
+				lvServiceConsuming.SetBinding(ItemsControl.ItemsSourceProperty, new Binding());
 			}
 		}
 		#endregion
