@@ -539,8 +539,8 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor
             // mApplication stays null after deserializing data older than 1.0.0.
             if (null != mApplication)
             {
-            mApplication.ShowHelp(662);
-        }
+                mApplication.ShowHelp(662);
+            }
         }
         #endregion
 

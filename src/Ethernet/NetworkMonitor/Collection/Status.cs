@@ -204,7 +204,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.Collection
         kNone = 0xFF,
         #endregion
     }
-    #endregion c
+    #endregion
     #endregion
 
     #region Kind of protocol

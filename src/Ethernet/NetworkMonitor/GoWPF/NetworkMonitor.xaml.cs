@@ -649,8 +649,7 @@ namespace Vector.CANalyzer.Ethernet.NetworkMonitor.GoWPF
 				MyDiagramPanel = myDiagram.Panel;
 			}
 		}
-		private
-				void myDiagram_Loaded(object sender, RoutedEventArgs e)
+		private void myDiagram_Loaded(object sender, RoutedEventArgs e)
 		{
 			// Restores the selection stored before the graph was rebuilt. An empty key means there
 			// was no selection.
